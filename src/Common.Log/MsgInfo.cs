@@ -1,0 +1,10 @@
+namespace Common.Log
+{
+    /// <summary>
+    /// One log message.
+    /// </summary>
+    public class MsgInfo
+    {
+        public string Content { get; set; }
+    }
+}
