@@ -181,17 +181,17 @@ namespace FrameWork.GlobalCommon.CommonApplication
         /// <summary>
         /// 芯片列表路径
         /// </summary>
-        public static readonly string ChipConfig = Path.Combine(Environment.CurrentDirectory + @"\\Resource\\Config\\ChipConfig.xml");
+        public static readonly string ChipConfig = Path.Combine(Application.StartupPath + @"\\Resource\\Config\\ChipConfig.xml");
         /// <summary>
         /// Path.Combine with one argument returns it unchanged; the separators come from the string
         /// itself.
         /// </summary>
         public static readonly string DogConfigPath = Path.Combine(Environment.CurrentDirectory + "\\Resource\\Config\\DogConfig.dog");
-        public static readonly string ChipDLL = Path.Combine(Environment.CurrentDirectory + "\\Resource\\ChipLib\\");
+        public static readonly string ChipDLL = Path.Combine(Application.StartupPath + "\\Resource\\ChipLib\\");
         /// <summary>
         /// 控制器列表路径
         /// </summary>
-        public static readonly string DeviceConfig = Path.Combine(Environment.CurrentDirectory + "\\Resource\\Config\\DeviceConfig.xml");
+        public static readonly string DeviceConfig = Path.Combine(Application.StartupPath + "\\Resource\\Config\\DeviceConfig.xml");
 
         /// <summary>
         /// XM11920G Command
@@ -212,15 +212,15 @@ namespace FrameWork.GlobalCommon.CommonApplication
         /// </summary>
         public static readonly string CHIP_XM10480G_FILENAME = Application.StartupPath + @"\Resource\CommonData\XM10480GDefault.csv";
 
-        public static readonly string BurnConfig = Path.Combine(Environment.CurrentDirectory + "\\Resource\\Config\\BurnConfig.xml");
-        public static readonly string FuntionConfig = Path.Combine(Environment.CurrentDirectory + "\\Resource\\Config\\FunctionConfig.xml");
+        public static readonly string BurnConfig = Path.Combine(Application.StartupPath + "\\Resource\\Config\\BurnConfig.xml");
+        public static readonly string FuntionConfig = Path.Combine(Application.StartupPath + "\\Resource\\Config\\FunctionConfig.xml");
 
         /// <summary>
         /// XML文件，保存芯片信息。
         /// </summary>
         public static readonly string CHIPUSED_FILENAME = "ChipUsed.config";
 
-        public static readonly string ScanBordInfoConfig = Path.Combine(Environment.CurrentDirectory + "\\Resource\\Config\\ScanBordInfo.xml");
+        public static readonly string ScanBordInfoConfig = Path.Combine(Application.StartupPath + "\\Resource\\Config\\ScanBordInfo.xml");
 
         //画质引擎执行文件路径名称
         public static readonly string ImageQualityEngineExePath = Application.StartupPath + @"\ImageQualityEngine\QualityAdjust.exe";
@@ -233,9 +233,9 @@ namespace FrameWork.GlobalCommon.CommonApplication
 
 
         public static readonly string XM11202_DETECTPOINT_FILENAME = Application.StartupPath + @"\CommonData\XM11202DetectData.bin";
-        public static readonly string FormatBrushFolderPath = Path.Combine(Environment.CurrentDirectory + "\\Resource\\FormatBrush\\");
+        public static readonly string FormatBrushFolderPath = Path.Combine(Application.StartupPath + "\\Resource\\FormatBrush\\");
 
-        public static readonly string GrayGammaFilePath = Path.Combine(Environment.CurrentDirectory + "\\Resource\\GrayGammaFile\\");
+        public static readonly string GrayGammaFilePath = Path.Combine(Application.StartupPath + "\\Resource\\GrayGammaFile\\");
 
         public static readonly string FineGrayOutputFilePath = APPDATA_PATH + "ImageEngineTemp\\TestData";
     }

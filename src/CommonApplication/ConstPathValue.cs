@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 
 namespace FrameWork.GlobalCommon.CommonApplication
 {
@@ -20,7 +21,7 @@ namespace FrameWork.GlobalCommon.CommonApplication
         /// </summary>
         public static readonly string CONFIG_FOLDER = APPDATA_PATH + "Config\\";
 
-        public static readonly string APPLICATION_CONFIG_FILE = Environment.CurrentDirectory + @"\ToolConfig.ini";
+        public static readonly string APPLICATION_CONFIG_FILE = Application.StartupPath + @"\ToolConfig.ini";
 
         /// <summary>
         /// Same path as ApplicationConstants.DogConfigPath, which is the one GetAuthorizing reads.
@@ -41,9 +42,9 @@ namespace FrameWork.GlobalCommon.CommonApplication
         public static readonly string ModuleFolderPath = Path.Combine(SoftPath + "\\SyveTra 2022\\CabinetToolLibConfig\\ModuleLib\\ModuleFolder.txt");
 
         public static readonly string CabinteFolderPath = Path.Combine(SoftPath + "\\SyveTra 2022\\CabinetToolLibConfig\\CabinetLib\\CabinetLibFolder.txt");
-        public static readonly string ThresholdValueConfigPath = Path.Combine(Environment.CurrentDirectory + "\\Resource\\Config\\ThresholdValue.xml");
+        public static readonly string ThresholdValueConfigPath = Path.Combine(Application.StartupPath + "\\Resource\\Config\\ThresholdValue.xml");
         public static readonly string CMDFilePath = Path.Combine(SoftPath + "\\SyveTra 2022\\Command\\");
 
-        public static readonly string EqumentNSCardTypeXMLPath = Path.Combine(Environment.CurrentDirectory + "\\Resource\\Config\\NSCardTypeXML.xml");
+        public static readonly string EqumentNSCardTypeXMLPath = Path.Combine(Application.StartupPath + "\\Resource\\Config\\NSCardTypeXML.xml");
     }
 }

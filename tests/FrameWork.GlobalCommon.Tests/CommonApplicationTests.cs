@@ -42,6 +42,8 @@ namespace FrameWork.GlobalCommon.Tests
             Assert.Equal(ApplicationConstants.DogConfigPath, ConstPathValue.DogConfigPath);
             Assert.StartsWith(Environment.CurrentDirectory, ApplicationConstants.DogConfigPath);
             Assert.StartsWith(Application.StartupPath, ApplicationConstants.COMMONDATA_PATH);
+            Assert.StartsWith(Application.StartupPath, ApplicationConstants.ChipConfig);
+            Assert.StartsWith(Application.StartupPath, ConstPathValue.ThresholdValueConfigPath);
         }
     }
 }
